@@ -120,7 +120,7 @@ namespace VSProject.Tests
 
             wheel(-120);
             Assert.All(shift(), d => Assert.Equal(-20, d));
-            // Each notch adds 180 to the bound of 2000, so the twelfth notch down is the last that moves.
+            // Each notch brings the panel 180 nearer its bound of 2000, so the twelfth notch down is the last that moves.
             for (int i = 0; i < 12; i++) wheel(-120);
             Assert.All(shift(), d => Assert.Equal(-240, d));
 
