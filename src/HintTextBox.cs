@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace VSProject
 {
     /// <summary>
-    /// Represents a text box control with a hint dispalyed as text.
+    /// Represents a text box control with a hint displayed as text.
     /// </summary>
     public class HintTextBox : TextBox
     {
@@ -38,7 +38,7 @@ namespace VSProject
             // drawing before the call would be painted over.
             base.WndProc(ref m);
 
-            if (m.Msg == (int)0x000F) // WM_PAINT.
+            if (m.Msg == 0x000F) // WM_PAINT.
             {
                 // The hint shows only while the box is unfocused and empty, and never when Hint is
                 // null or empty.
@@ -46,7 +46,7 @@ namespace VSProject
                 {
                     using (Graphics g = CreateGraphics())
                     {
-                        TextRenderer.DrawText(g, Hint, Font, new System.Drawing.Rectangle(ClientRectangle.X + 2, ClientRectangle.Y + 3, ClientRectangle.Width - 2, ClientRectangle.Height - 2), SystemColors.GrayText, BackColor, TextFormatFlags.Default);
+                        TextRenderer.DrawText(g, Hint, Font, new Rectangle(ClientRectangle.X + 2, ClientRectangle.Y + 3, ClientRectangle.Width - 2, ClientRectangle.Height - 2), SystemColors.GrayText, BackColor, TextFormatFlags.Default);
                     }
                 }
             }

@@ -57,7 +57,7 @@ namespace VSProject
                 foreach (ProjectTemplate template in Controls)
                 {
                     // Every tile moves up by 20 pixels per notch while keeping the same spacing.
-                    template.Location = new System.Drawing.Point(template.Location.X, template.Location.Y - 20);
+                    template.Location = new Point(template.Location.X, template.Location.Y - 20);
                     LocationY += 20;
                 }
             }
@@ -67,7 +67,7 @@ namespace VSProject
             {
                 foreach (ProjectTemplate template in Controls)
                 {
-                    template.Location = new System.Drawing.Point(template.Location.X, template.Location.Y + 20);
+                    template.Location = new Point(template.Location.X, template.Location.Y + 20);
                     LocationY -= 20;
                 }
             }
