@@ -20,9 +20,9 @@ namespace VSProject
         private ProjectTemplate projectTemplate9;
 
         /// <summary>
-        /// The Y location of the <see cref="TemplatePanel" />.
+        /// How far the <see cref="ProjectTemplate" />s are scrolled up, counted once for each of them.
         /// </summary>
-        private int LocationY = 0;
+        private int scrollOffset = 0;
 
         /// <summary>
         /// Required designer variable.
@@ -48,27 +48,27 @@ namespace VSProject
         /// <param name="e">Event arguments.</param>
         private void TemplatePanel_MouseWheel(object sender, MouseEventArgs e)
         {
-            // The shift is applied once per tile, so LocationY grows by 20 for each of the nine
-            // tiles: one wheel notch down adds 180. The check runs before the loop, so LocationY
+            // The shift is applied once per tile, so scrollOffset grows by 20 for each of the nine
+            // tiles: one wheel notch down adds 180. The check runs before the loop, so scrollOffset
             // can pass 2000 by up to one notch.
-            if (e.Delta < 0 && LocationY < 2000)
+            if (e.Delta < 0 && scrollOffset < 2000)
             {
                 // The cast assumes the panel holds only ProjectTemplate controls.
                 foreach (ProjectTemplate template in Controls)
                 {
                     // Every tile moves up by 20 pixels per notch while keeping the same spacing.
                     template.Location = new Point(template.Location.X, template.Location.Y - 20);
-                    LocationY += 20;
+                    scrollOffset += 20;
                 }
             }
-            // Scrolling up stops once LocationY reaches 0, which returns the tiles to the
+            // Scrolling up stops once scrollOffset reaches 0, which returns the tiles to the
             // positions set in InitializeComponent.
-            if (e.Delta > 0 && LocationY > 0)
+            if (e.Delta > 0 && scrollOffset > 0)
             {
                 foreach (ProjectTemplate template in Controls)
                 {
                     template.Location = new Point(template.Location.X, template.Location.Y + 20);
-                    LocationY -= 20;
+                    scrollOffset -= 20;
                 }
             }
         }
